@@ -15,12 +15,12 @@ namespace Poker.Cards.Views
                     typeMetadata: new FrameworkPropertyMetadata(
                         defaultValue: new SolidColorBrush(Color.FromRgb(255, 255, 255)),
                         flags: FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.SubPropertiesDoNotAffectRender,
-                        propertyChangedCallback: new PropertyChangedCallback(OnBackGroundChanged)));
+                        propertyChangedCallback: new PropertyChangedCallback(OnCardBackgroundChanged)));
         }
 
         public static readonly DependencyProperty CardBackgroundProperty;
 
-        private static void OnBackGroundChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs args)
+        private static void OnCardBackgroundChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs args)
         {
             // The cast holds because only BaseCardView and its subclasses own this property.
             var view = (BaseCardView)dependencyObject;
