@@ -13,7 +13,7 @@ namespace Poker.Cards.Views
                     propertyType: typeof(Brush),
                     ownerType: typeof(BaseCardView),
                     typeMetadata: new FrameworkPropertyMetadata(
-                        defaultValue: new SolidColorBrush(Color.FromRgb(255, 255, 255)),
+                        defaultValue: new SolidColorBrush(Colors.White),
                         flags: FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.SubPropertiesDoNotAffectRender,
                         propertyChangedCallback: new PropertyChangedCallback(OnCardBackgroundChanged)));
         }
